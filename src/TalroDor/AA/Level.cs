@@ -1,0 +1,7 @@
+namespace TalroDor.AA
+{
+    [System.Serializable]
+    public class Level
+    {
+    }
+}

@@ -16,8 +16,7 @@ namespace TalroDor.AA{
 
             if (Application.isMobilePlatform)
             {
-                var touchCount = Input.touchCount;
-                if (touchCount > 0)
+                if (Input.touchCount > 0)
                 {
                     // Only the first touch counts, and only on the frame it begins, so extra
                     // fingers and held touches never fire the event.
@@ -26,12 +25,10 @@ namespace TalroDor.AA{
                     switch (touch.phase)
                     {
                         case TouchPhase.Began :
-                            var position = touch.position;
-
                             // With no listeners subscribed, the event is null and the tap is
                             // ignored.
                             if (OnTouchScreen != null)
-                                OnTouchScreen(position);
+                                OnTouchScreen(touch.position);
                             break;
                     }
                 }
